@@ -3,13 +3,12 @@
  * TranslationService and wrapping the outcome in a TranslationResult instead of throwing. The
  * batch overload runs the single-text overload for every input at the same time.
  */
+using System.Globalization;
 using DbLocalizationProvider.Abstractions;
 using EPiServer.ServiceLocation;
 using Talrinix.Optimizely.AIAssistant.Services;
 
 namespace Talrinix.Optimizely.AIAssistant.DbLocalizationProvider;
-
-using System.Globalization;
 
 public class AIAssistantTranslator : ITranslatorService
 {
